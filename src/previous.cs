@@ -15,11 +15,11 @@ public class previous : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        x--;
         if (Utility.isClicked_2D(GetComponent<Collider2D>()) && x == 0 && x < 4)
         {
             // Replaces the sprite shown by abc, which must have a SpriteRenderer.
             abc.GetComponent<SpriteRenderer>().sprite = invert[x];
+            x--;
         }
     }
 }
