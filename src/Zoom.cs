@@ -50,6 +50,12 @@ public class Zoom : MonoBehaviour {
                 {
                     if (Utility.isClicked_2D(GetComponent<Collider2D>()))
                     {
+                        camera.orthographicSize = Mathf.Min(camera.orthographicSize, 6.74f);
+                        camera.orthographicSize = Mathf.Max(camera.orthographicSize, 3.2f);
+                    }
+                    else
+                    {
+                        camera.fieldOfView = Mathf.Clamp(camera.fieldOfView, 0.1f, 179.9f);
                     }
                 }
                 else

@@ -118,14 +118,16 @@ public class GameTests
         Assert.Equal(3.3, Picture.position.x, 3);
     }
 
-    // Presses fall on odd frames, where isZoom is false, and the first one 0.3 s after time 0.
+    // The first press follows lead empty frames, at least 0.3 s after time 0; isZoom is false on odd frames, true on even.
     [Theory]
-    [InlineData("600,100", 2, 6.74, 180)]
-    [InlineData("120,100", 2, 8, 179.9)]
-    [InlineData("600,100", 4, 8, 180)]
-    public void DoubleTapCapsTheZoomCamera(string point, int framesApart, double size, double fieldOfView)
+    [InlineData("600,100", 2, 2, 6.74, 180)]
+    [InlineData("120,100", 2, 2, 8, 179.9)]
+    [InlineData("600,100", 2, 4, 8, 180)]
+    [InlineData("600,100", 3, 2, 6.74, 180)]
+    [InlineData("120,100", 3, 2, 8, 179.9)]
+    public void DoubleTapCapsTheZoomCamera(string point, int lead, int framesApart, double size, double fieldOfView)
     {
-        Run("", "", point);
+        Run(Enumerable.Repeat("", lead).Append(point).ToArray());
         Run(Enumerable.Repeat("", framesApart - 1).Append(point).ToArray());
         Camera zoom = GameObject.Find("zoom").GetComponent<Camera>();
         Assert.Equal(size, zoom.orthographicSize, 3);
