@@ -39,8 +39,8 @@ public class myswipe : MonoBehaviour {
         if (Utility.isClicked_2D(GetComponent<Collider2D>()))
         {
             GameObject.Find("AdMob").GetComponent<GoogleMobileAdsDemoScript>().ShowInterstitial();
-            // count stops at 2; at 2 neither of the two entries is shown.
-            if (count < 2)
+            // count stops at 1, the last of the two entries.
+            if (count < 1)
             {
                 count++;
             }

@@ -79,8 +79,8 @@ public class GameTests
         Assert.True(GameObject.Find("car0") == null && GameObject.Find("car1") != null);
         Tap("myswipe");
         Tap("myswipe");
-        Assert.Equal(2, myswipe.count);
-        Assert.True(GameObject.Find("car0") == null && GameObject.Find("car1") == null);
+        Assert.Equal(1, myswipe.count);
+        Assert.True(GameObject.Find("car0") == null && GameObject.Find("car1") != null);
         Tap("myswipe1");
         Tap("myswipe1");
         Tap("myswipe1");
