@@ -67,7 +67,7 @@ public class newPinchZoom : MonoBehaviour
         if (Input.touchCount == 1 && !detected2)
         {
                 // Dragging is allowed only while zoomed in.
-                if (transform.localScale.x > 1)
+                if (transform.localScale.x > MIN_SCALE)
                 {
 
 

@@ -15,7 +15,7 @@ public class previous : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        if (Utility.isClicked_2D(GetComponent<Collider2D>()) && x == 0 && x < 4)
+        if (Utility.isClicked_2D(GetComponent<Collider2D>()) && x == 0 && x < size)
         {
             // Replaces the sprite shown by abc, which must have a SpriteRenderer.
             abc.GetComponent<SpriteRenderer>().sprite = invert[x];
