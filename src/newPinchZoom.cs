@@ -46,7 +46,7 @@ public class newPinchZoom : MonoBehaviour
     void Awake()
     {
         imDoingSomething = false;
-        ScreenSize = (Vector2)Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height));
+        ScreenSize = Camera.main.ScreenToWorldPoint(new Vector2(Screen.width, Screen.height));
         isMousePressed = false;
     }
 
@@ -142,7 +142,7 @@ public class newPinchZoom : MonoBehaviour
                 {
                     // Midpoint of the fingers, converted from screen pixels to world units.
                     midPoint = new Vector2((Input.GetTouch(0).position.x + Input.GetTouch(1).position.x) / 2, (Input.GetTouch(0).position.y + Input.GetTouch(1).position.y) / 2);
-                    midPoint = (Vector2)Camera.main.ScreenToWorldPoint(midPoint);
+                    midPoint = Camera.main.ScreenToWorldPoint(midPoint);
                     curDist = Input.GetTouch(0).position - Input.GetTouch(1).position;
                     // Finger gap one frame ago, found by undoing each deltaPosition. Fingers 200
                     // px apart that each moved 10 px outward give cur 200, prev 180, delta 20, so
