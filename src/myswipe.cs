@@ -15,7 +15,7 @@ public class myswipe : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
          
-        Clickr();
+        Click();
 
 
         // Only cars[0] and cars[1] are driven, so cars needs at least two entries.
@@ -34,7 +34,7 @@ public class myswipe : MonoBehaviour {
 
  
     }
-    void Clickr()
+    void Click()
     {
         if (Utility.isClicked_2D(GetComponent<Collider2D>()))
         {
