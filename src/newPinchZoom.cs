@@ -20,10 +20,10 @@ public class newPinchZoom : MonoBehaviour
     private Vector2 curDist = new Vector2(0, 0);
     private Vector2 midPoint = new Vector2(0, 0);
     /// <summary>
-    /// detected marks a drag in progress and detected2 a pinch; while detected2 is set,
+    /// isDragging marks a drag in progress and isPinching a pinch; while isPinching is set,
     /// single-touch dragging is skipped.
     /// </summary>
-    private bool detected, detected2;
+    private bool isDragging, isPinching;
 
     private Vector2 offset;
     private bool isMousePressed;
@@ -64,7 +64,7 @@ public class newPinchZoom : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Input.touchCount == 1 && !detected2)
+        if (Input.touchCount == 1 && !isPinching)
         {
                 // Dragging is allowed only while zoomed in.
                 if (transform.localScale.x > MIN_SCALE)
@@ -76,9 +76,9 @@ public class newPinchZoom : MonoBehaviour
                         // Remembers where the finger grabbed the object, so it follows the finger
                         // without jumping.
                         this.offset = new Vector2(this.gameObject.transform.localPosition.x - Utility.getPositionVector2().x, this.gameObject.transform.localPosition.y - Utility.getPositionVector2().y);
-                        detected = true;
+                        isDragging = true;
                     }
-                    if (detected)
+                    if (isDragging)
                     {
                         // Keeps the object within x in [-3.3, 3.3] and y in about [-6.55, 6.55]
                         // world units.
@@ -87,9 +87,9 @@ public class newPinchZoom : MonoBehaviour
                         this.transform.position.z);
                     }
                     if(Utility.getTouched_Phase2D (0) == TouchPhase.Ended)
-                    { if (detected)
-                    { detected = false;
-                    detected2 = false;}}
+                    { if (isDragging)
+                    { isDragging = false;
+                    isPinching = false;}}
                    }
         }
         else if (Input.touchCount > 1)
@@ -108,24 +108,24 @@ public class newPinchZoom : MonoBehaviour
                 if (GetComponent<Collider2D>() == Physics2D.OverlapPoint(origin1) ||
                     GetComponent<Collider2D>() == Physics2D.OverlapPoint(origin2))
                 {
-                    detected2 = true;
-                    detected = false;
+                    isPinching = true;
+                    isDragging = false;
                 }
                 // Lifting either finger ends both the pinch and the drag.
                 if (Utility.getTouched_Phase2D(1) == TouchPhase.Ended)
                 {
-                    detected2 = false;
-                    detected = false;
+                    isPinching = false;
+                    isDragging = false;
                 }
                 if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended)
                 {
-                    detected2 = false;
-                    detected = false;
+                    isPinching = false;
+                    isDragging = false;
                 }
             
          
         }
-        if (detected2)
+        if (isPinching)
         {
             checkForMultiTouch();
         }
